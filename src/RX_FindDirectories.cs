@@ -1,0 +1,22 @@
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+namespace GarnoRio
+{
+    class RX_FindDirectories
+    {
+        public static string GetMusicFolder(string folder)
+        {
+            if (string.IsNullOrEmpty(folder))
+            {
+                return null;
+            }
+            string Path = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly()).Path + folder;
+            if (!SdDirectory.Exists(Path))
+            {
+                return null;
+            }
+            return Path;
+        }
+    }
+}
