@@ -72,7 +72,7 @@ public class XUi : MonoBehaviour
             : kind == "label" ? new XUiV_Label { template = _element.GetAttribute("text") }
             : kind == "button" ? new XUiV_Label { template = _element.GetAttribute("caption") }
             : new XUiView();
-        view.ID = _element.Attribute("id")?.Value ?? _element.GetAttribute("name");
+        view.ID = _parent == null ? _group.ID : _element.Attribute("id")?.Value;
         view.Controller = controller;
         controller.ViewComponent = view;
         if (view is XUiV_Label label)
