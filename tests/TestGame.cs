@@ -55,11 +55,22 @@ public sealed class TestGame : IDisposable
         File.WriteAllText(path, text);
     }
 
+    public void Edit(string relativePath, string oldText, string newText)
+    {
+        string path = Path.Combine(Folder, relativePath);
+        string text = File.ReadAllText(path);
+        Assert.Contains(oldText, text);
+        File.WriteAllText(path, text.Replace(oldText, newText));
+    }
+
     public void Dispose()
     {
         new Harmony("tests").UnpatchAll();
         Console.SetOut(previousOut);
         Directory.SetCurrentDirectory(previousDirectory);
-        Directory.Delete(Folder, true);
+        if (Directory.Exists(Folder))
+        {
+            Directory.Delete(Folder, true);
+        }
     }
 }
