@@ -109,6 +109,21 @@ namespace GarnoRio.Source.RX_Path
                     value = resultDescription;
                     __result = true;
                 }
+                if (bindingName == "showtoolpos")
+                {
+                    value = RX_SizeableCraftingInfoWindow.ShowToolPos(___recipe);
+                    __result = true;
+                }
+                if (bindingName == "showunlockedpos")
+                {
+                    value = RX_SizeableCraftingInfoWindow.ShowUnlockedPos(__instance.xui, ___recipe);
+                    __result = true;
+                }
+                if (bindingName == "showdescriptionheight")
+                {
+                    value = RX_SizeableCraftingInfoWindow.ShowDescriptionHeight(__instance.xui, ___recipe).ToString();
+                    __result = true;
+                }
             }
         }
     }

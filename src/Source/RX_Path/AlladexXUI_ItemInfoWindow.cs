@@ -114,6 +114,26 @@ namespace GarnoRio.Source.RX_Path
                     value = resultDescription;
                     __result = true;
                 }
+                if (bindingName == "showstats")
+                {
+                    value = RX_SizeableItemInfoWindow.ShowStats(___itemClass, ___itemDisplayEntry);
+                    __result = true;
+                }
+                if (bindingName == "showstatsheight")
+                {
+                    value = RX_SizeableItemInfoWindow.ShowStatsHeight(___itemClass, ___itemDisplayEntry).ToString();
+                    __result = true;
+                }
+                if (bindingName == "showdescriptionpos")
+                {
+                    value = RX_SizeableItemInfoWindow.ShowDescriptionPos(___itemClass, ___itemDisplayEntry);
+                    __result = true;
+                }
+                if (bindingName == "showdescriptionheight")
+                {
+                    value = RX_SizeableItemInfoWindow.ShowDescriptionHeight(___itemClass, ___itemDisplayEntry).ToString();
+                    __result = true;
+                }
             }
         }
     }
