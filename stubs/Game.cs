@@ -103,28 +103,7 @@ public static class Localization
 {
     private static readonly Dictionary<string, string> english = new Dictionary<string, string>();
 
-    public static string Get(string _key, bool _caseInsensitive = false)
-    {
-        if (_key == null)
-        {
-            return "";
-        }
-        if (english.TryGetValue(_key, out string text))
-        {
-            return text;
-        }
-        if (_caseInsensitive)
-        {
-            foreach (KeyValuePair<string, string> entry in english)
-            {
-                if (string.Equals(entry.Key, _key, StringComparison.OrdinalIgnoreCase))
-                {
-                    return entry.Value;
-                }
-            }
-        }
-        return _key;
-    }
+    public static string Get(string _key, bool _caseInsensitive = false) => _key != null && english.TryGetValue(_key, out string text) ? text : _key ?? "";
 
     public static bool Exists(string _key) => _key != null && english.ContainsKey(_key);
 

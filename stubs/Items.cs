@@ -75,7 +75,7 @@ public class Block
 
     public static BlockValue GetBlockValue(string _blockName, bool _caseInsensitive = false)
     {
-        int type = System.Array.FindIndex(list, block => block != null && string.Equals(block.blockName, _blockName, _caseInsensitive ? System.StringComparison.OrdinalIgnoreCase : System.StringComparison.Ordinal));
+        int type = System.Array.FindIndex(list, block => block != null && block.blockName == _blockName);
         return type < 0 ? new BlockValue() : new BlockValue { type = type };
     }
 }
