@@ -26,7 +26,6 @@ namespace UnityEngine.Networking
             }
             else
             {
-                File.ReadAllBytes(path);
                 result = Result.Success;
                 if (audioType != AudioType.UNKNOWN)
                 {

@@ -22,11 +22,11 @@ namespace UnityEngine
     {
         public static string dataPath;
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-        public static readonly Dictionary<LogType, StackTraceLogType> stackTraceLogTypes = new Dictionary<LogType, StackTraceLogType>();
 
         // There is no browser here: the address is printed.
         public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
-        public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) => stackTraceLogTypes[logType] = stackTraceType;
+        // The console here prints no stack traces, so there is nothing to set.
+        public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) { }
     }
 
     public static class Random

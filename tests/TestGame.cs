@@ -21,11 +21,13 @@ public sealed class TestGame : IDisposable
     public TestGame()
     {
         string source = Path.Combine(builtGame, "Mods", "XAlladexXUI_Stable");
-        foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories).Where(f => !f.EndsWith("XSettings.xml")))
+        // What the build laid out, without the player's settings and music from earlier runs of the example.
+        foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories).Select(f => Path.GetRelativePath(source, f))
+            .Where(f => f != "XSettings.xml" && !f.StartsWith("Music" + Path.DirectorySeparatorChar)))
         {
-            string target = Path.Combine(ModPath, Path.GetRelativePath(source, file));
+            string target = Path.Combine(ModPath, file);
             Directory.CreateDirectory(Path.GetDirectoryName(target));
-            File.Copy(file, target);
+            File.Copy(Path.Combine(source, file), target);
         }
         Console.SetOut(output);
     }
