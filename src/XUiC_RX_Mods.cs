@@ -102,7 +102,10 @@ namespace GarnoRio
 
 			btnLinkFailedMods = base.GetChildById("btnLinkFailedMods") as XUiC_SimpleButton;
 			// This button's handler opens a fixed support invite instead of reading its label.
-			btnLinkFailedMods.OnPressed += btnLinkFailedMods_OnPressed;
+			if (this.btnLinkFailedMods != null)
+			{
+				btnLinkFailedMods.OnPressed += btnLinkFailedMods_OnPressed;
+			}
 
 
 

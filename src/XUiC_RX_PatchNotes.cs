@@ -146,8 +146,8 @@ namespace GarnoRio
             {
                if (localbool)
                {
-                  // Each line, exactly as split, is used as the localization key.
-                  strfull += Localization.Get(lines[i]);
+                  // Each line, without a trailing carriage return, is used as the localization key.
+                  strfull += Localization.Get(lines[i].TrimEnd('\r'));
                }
                else
                {

@@ -98,5 +98,9 @@ public class ItemTests
         stack.tweenScale.value = Vector3.one * 1.5f;
         stack.ResetTweenScale();
         Assert.Equal(Vector3.one * 1.5f, stack.tweenScale.from);
+
+        XUiC_ItemStack withoutTween = new XUiC_ItemStack();
+        withoutTween.OnHovered(true);
+        Assert.True(withoutTween.isOver);
     }
 }

@@ -5,6 +5,7 @@ using Xunit;
 public class WindowTests
 {
     private const string MenuLayout = "Mods/XAlladexXUI_Stable/Config/XUi_Menu/windows.xml";
+    private const string NotesFileAttributes = " file=\"@modfolder(0-AlladexXUI_Stable):Config/PatchNotes.xml\" find_localization=\"true\"";
 
     private static float Turn(float before, float after) => ((after - before) % 360f + 540f) % 360f - 180f;
 
@@ -23,6 +24,19 @@ public class WindowTests
         Assert.Contains("OpenURL: https://chat.example/invite/support", game.Output);
 
         game.Xui.playerUI.windowManager.Escape();
+        Assert.True(game.IsOpen("mainMenu"));
+    }
+
+    [Fact]
+    public void CompanionModsWithoutTheReportButtonKeepTheOtherButtons()
+    {
+        using TestGame game = new TestGame();
+        game.Edit(MenuLayout, "<button id=\"btnLinkFailedMods\" caption=\"Report a mod\"/>", "");
+        game.Start();
+        game.Press("mainMenu", "btnDownloadMods");
+        game.Press("companionMods", "linkentity");
+        Assert.Contains("OpenURL: https://chat.example/mods/entity\n", game.Output);
+        game.Press("companionMods", "btnBack");
         Assert.True(game.IsOpen("mainMenu"));
     }
 
@@ -88,6 +102,17 @@ public class WindowTests
     }
 
     [Fact]
+    public void PatchNotesWithWindowsLineEndsAreLocalized()
+    {
+        using TestGame game = new TestGame();
+        game.Write("Mods/XAlladexXUI_Stable/Config/PatchNotes.xml", "patch_1\r\npatch_2");
+        game.Edit(MenuLayout, "localizationtext=\"false\"", "localizationtext=\"true\"");
+        game.Edit(MenuLayout, NotesFileAttributes, "");
+        game.Start();
+        Assert.Equal(Localization.Get("patch_1") + "\n" + Localization.Get("patch_2") + "\n", game.Text("mainMenu", "patchnotesxml"));
+    }
+
+    [Fact]
     public void XmlPatchNotesFromTheNamedFileAreColouredAndLocalized()
     {
         using TestGame game = new TestGame().Start();
@@ -98,9 +123,8 @@ public class WindowTests
     [Fact]
     public void XmlPatchNotesWithoutAFileFindAModsPatchNoteOrShowNothing()
     {
-        const string fileAttributes = " file=\"@modfolder(0-AlladexXUI_Stable):Config/PatchNotes.xml\" find_localization=\"true\"";
         using TestGame game = new TestGame();
-        game.Edit(MenuLayout, fileAttributes, "");
+        game.Edit(MenuLayout, NotesFileAttributes, "");
         game.Write("Mods/NotesMod/ModInfo.xml", "<xml><Name value=\"NotesMod\"/></xml>");
         game.Write("Mods/NotesMod/Config/PatchNote.xml", "<notes><s value=\"1.0\"><l value=\"Plain\" localization=\"patch_1\"/></s></notes>");
         game.Start();
@@ -108,7 +132,7 @@ public class WindowTests
         game.Dispose();
 
         using TestGame none = new TestGame();
-        none.Edit(MenuLayout, fileAttributes, "");
+        none.Edit(MenuLayout, NotesFileAttributes, "");
         none.Start();
         Assert.Equal("", none.Text("mainMenu", "galmevonotes"));
     }

@@ -15,7 +15,7 @@ namespace GarnoRio.Source.RX_Path
             {
                 ___tweenScale.to = UnityEngine.Vector3.one * __instance.HoverIconGrow;
             }
-            else
+            else if (___tweenScale != null)
             {
                 ___tweenScale.from = UnityEngine.Vector3.one * __instance.HoverIconGrow;
             }
