@@ -172,7 +172,7 @@ namespace GarnoRio
                     {
                         list = string.Format("{0}{1}\n{2}", list, modSeparte, MessageGoodMod + "[FF7200]" + mod.Name + "[-]" + MessageGoodModEnd + modFolderName + mod.FolderName + "[-]" + modAutor + mod.Author + "[-]" + modDesc + mod.Description + "[-]");
                     }  
-					if(mod.FolderName != "0-Quartz" && mod.FolderName != "CraftFromContainers" && mod.FolderName != "ZZZZ_PoiPreviewRequirement")
+					if(mod.FolderName != "0-Quartz" && mod.FolderName != "CraftFromContainers" && mod.FolderName != "ZZZZ_PoiPreviewRequirement" && mod.Name != "Quartz" && mod.Name != "CraftFromContainers" && mod.Name != "ZZZZ_PoiPreviewRequirement" && mod.Name != "ZZZAlladex_QuestPoiPreview")
                         list = string.Format("{0}{1}\n{2}", list, modSeparte, ModWarning + "[FF7200]" + mod.Name + "[-]" + ModNoComp + modFolderName + mod.FolderName + "[-]" + modAutor + mod.Author + "[-]" + modDesc + mod.Description + "[-]");                
                 }
             }

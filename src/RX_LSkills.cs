@@ -23,11 +23,11 @@ namespace GarnoRio
             Rows.Add("attAllSkills,Skills,Fertigkeiten,Habilidades,Compétences,Abilità,スキル,스킬,Umiejętności,Habilidades,Навыки,Beceriler,技能,技能");
             Rows.Add("attAllSkillsDesc,\"Select a benefit to view your content.\",\"Select a benefit to view your content.\",\"Seleccióne un beneficio para ver su contenido.\",,,,,,,,,,");
             Rows.Add("attallskills,Skills,Fertigkeiten,Habilidades,Compétences,Abilità,スキル,스킬,Umiejętności,Habilidades,Навыки,Beceriler,技能,技能");
-            Rows.Add("xuiBooksBg1,\"Books 1\",\"Libros 1\",,,,,,,,,, ");
-            Rows.Add("xuiBooksBg2,\"Books 2\",\"Libros 2\",,,,,,,,,, ");
-            Rows.Add("xuiCraftBg1,\"Magazines 1\",\"Revistas 1\",,,,,,,,,, ");
-            Rows.Add("xuiCraftBg2,\"Magazines 2\",\"Revistas 2\",,,,,,,,,, ");
-            Rows.Add("xuiCraftBg3,\"Magazines 3\",\"Revistas 3\",,,,,,,,,, ");
+            Rows.Add("xuiBooksBg1,\"Books 1\",,\"Libros 1\",,,,,,,,,, ");
+            Rows.Add("xuiBooksBg2,\"Books 2\",,\"Libros 2\",,,,,,,,,, ");
+            Rows.Add("xuiCraftBg1,\"Magazines 1\",,\"Revistas 1\",,,,,,,,,, ");
+            Rows.Add("xuiCraftBg2,\"Magazines 2\",,\"Revistas 2\",,,,,,,,,, ");
+            Rows.Add("xuiCraftBg3,\"Magazines 3\",,\"Revistas 3\",,,,,,,,,, ");
          
             Rows.Add("attperception,Perception,Wahrnehmung,Percepción,Perception,Percezione,知覚,인지력,Percepcja,Percepção,Восприятие,Algı,感知,感知");
             Rows.Add("attPerceptionName,Perception,Wahrnehmung,Percepción,Perception,Percezione,知覚,인지력,Percepcja,Percepção,Восприятие,Algı,感知,感知"); 

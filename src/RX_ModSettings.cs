@@ -100,7 +100,7 @@ namespace GarnoRio
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
                 settings.IndentChars = ("\t");
-                XmlWriter writer = XmlWriter.Create(path + "/" + _xmlName, settings);
+                using XmlWriter writer = XmlWriter.Create(path + "/" + _xmlName, settings);
                 xmlDoc.Save(writer);
             }
         }
@@ -186,7 +186,7 @@ namespace GarnoRio
                 settings.Indent = true;
                 settings.IndentChars = ("\t");
                 settings.OmitXmlDeclaration = true;
-                XmlWriter writer = XmlWriter.Create(path + "/" + _xmlName, settings);
+                using XmlWriter writer = XmlWriter.Create(path + "/" + _xmlName, settings);
                 xmlDoc.Save(writer);
             }
         }
@@ -220,7 +220,7 @@ namespace GarnoRio
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
                 settings.IndentChars = ("\t");
-                XmlWriter writer = XmlWriter.Create(path + "/" + _createFolderName + "/" + _xmlName, settings);
+                using XmlWriter writer = XmlWriter.Create(path + "/" + _createFolderName + "/" + _xmlName, settings);
                 xmlDoc.Save(writer);
             }
         }

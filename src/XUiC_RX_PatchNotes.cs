@@ -94,13 +94,11 @@ namespace GarnoRio
 
       private string getPatchTextXml()
       {
-         // When no count was set, the binding first shows the text "5" itself and stores it, so
-         // only the next refresh reads the file, taking five lines.
+         // When no count was set, five lines are taken.
          if (localtextxml == null || localtextxml == string.Empty)
          {
             localtextxml = 5.ToString();
             UnityEngine.Debug.Log(ModStrings.modpatchname + "Add the attribute 'textcountxml' and add your 'value' on numbers, The default value will be 5, for {patchnotesxml}");
-            return localtextxml;
          }
 
          string strfull = "";
@@ -185,7 +183,6 @@ namespace GarnoRio
          {
             localtexttxt = 5.ToString();
             UnityEngine.Debug.Log(ModStrings.modpatchname + "Add the attribute 'textcounttxt' and add your 'value' on numbers, The default value will be 5, for {patchnotestxt}");
-            return localtexttxt;
          }
 
          string strfull = "";

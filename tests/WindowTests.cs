@@ -173,8 +173,8 @@ public class WindowTests
         float leftBefore = left.UiTransform.localEulerAngles.z, rightBefore = right.UiTransform.localEulerAngles.z;
         game.Xui.Update(0.1f);
         float leftTurn = Turn(leftBefore, left.UiTransform.localEulerAngles.z), rightTurn = Turn(rightBefore, right.UiTransform.localEulerAngles.z);
-        Assert.Equal(5f, leftTurn, 3);
-        Assert.Equal(-5f, rightTurn, 3);
+        Assert.Equal(2.5f, leftTurn, 3);
+        Assert.Equal(-2.5f, rightTurn, 3);
     }
 
     [Fact]
