@@ -12,13 +12,13 @@ namespace GarnoRio
             float globalOpacity = GamePrefs.GetFloat(EnumGamePrefs.OptionsUiTransparency);
             float min = 0.72f;
             float max = 1f;
-            float num = max - min;
-            float num2 = num * globalOpacity + min;
-            if (num2 > 1f)
+            float range = max - min;
+            float opacity = range * globalOpacity + min;
+            if (opacity > 1f)
             {
-                num2 = 1f;
+                opacity = 1f;
             }
-            return num2;
+            return opacity;
         }
         [HarmonyPatch(typeof(XUi), "Init")]
         [HarmonyPatch(new Type[] { typeof(int) })]
@@ -35,8 +35,8 @@ namespace GarnoRio
         {
             private static void Postfix(XUiC_OptionsVideo __instance)
             {
-                XUi[] _WorldWindow = GameObject.FindObjectsOfType<XUi>();
-                foreach (XUi item in _WorldWindow)
+                XUi[] xuis = GameObject.FindObjectsOfType<XUi>();
+                foreach (XUi item in xuis)
                 {
                     item.BackgroundGlobalOpacity = GlobalOpacity();
                 }

@@ -7,12 +7,12 @@ namespace GarnoRio
         public static int GetUnlockedBy(ItemClass itemClass)
         {
             int result = 0;
-            RecipeUnlockData[] array = ((!itemClass.IsBlock()) ? itemClass.UnlockedBy : itemClass.GetBlock().UnlockedBy);
-            if (array != null)
+            RecipeUnlockData[] unlockedBy = !itemClass.IsBlock() ? itemClass.UnlockedBy : itemClass.GetBlock().UnlockedBy;
+            if (unlockedBy != null)
             {
                 for (int i = 0; i < 5; i++)
                 {
-                    if (i < array.Length && array[i].GetName().Length > 0)
+                    if (i < unlockedBy.Length && unlockedBy[i].GetName().Length > 0)
                     {
                         result = i;
                     }
@@ -25,11 +25,11 @@ namespace GarnoRio
             string result = "0,0";
             if (recipe != null)
             {
-                ItemClass forId = ItemClass.GetForId(recipe.itemValueType);
-                if (forId != null && recipe.craftingToolType > 0)
+                ItemClass itemClass = ItemClass.GetForId(recipe.itemValueType);
+                if (itemClass != null && recipe.craftingToolType > 0)
                 {
-                    ItemClass itemClass = ItemClass.list[recipe.craftingToolType];
-                    if (itemClass != null)
+                    ItemClass toolClass = ItemClass.list[recipe.craftingToolType];
+                    if (toolClass != null)
                     {
                         result = "0,-36";
                     }
@@ -42,23 +42,23 @@ namespace GarnoRio
             string result = "0,0";
             if (recipe != null && !XUiM_Recipes.GetRecipeIsUnlocked(xUi, recipe))
             {
-                ItemClass forId = ItemClass.GetForId(recipe.itemValueType);
-                if (forId != null)
+                ItemClass itemClass = ItemClass.GetForId(recipe.itemValueType);
+                if (itemClass != null)
                 {
                     result = "0,-36";
-                    if (GetUnlockedBy(forId) == 1)
+                    if (GetUnlockedBy(itemClass) == 1)
                     {
                         result = "0,-61";
                     }
-                    if (GetUnlockedBy(forId) == 2)
+                    if (GetUnlockedBy(itemClass) == 2)
                     {
                         result = "0,-88";
                     }
-                    if (GetUnlockedBy(forId) == 3)
+                    if (GetUnlockedBy(itemClass) == 3)
                     {
                         result = "0,-115";
                     }
-                    if (GetUnlockedBy(forId) == 4)
+                    if (GetUnlockedBy(itemClass) == 4)
                     {
                         result = "0,-142";
                     }
@@ -68,40 +68,40 @@ namespace GarnoRio
         }
         public static int ShowDescriptionHeight(XUi xUi, Recipe recipe)
         {
-            int num = 281;
+            int height = 281;
             if (recipe != null)
             {
                 if (!XUiM_Recipes.GetRecipeIsUnlocked(xUi, recipe))
                 {
-                    ItemClass forId = ItemClass.GetForId(recipe.itemValueType);
-                    if (forId != null)
+                    ItemClass itemClass = ItemClass.GetForId(recipe.itemValueType);
+                    if (itemClass != null)
                     {
-                        num -= 34;
-                        if (GetUnlockedBy(forId) == 1)
+                        height -= 34;
+                        if (GetUnlockedBy(itemClass) == 1)
                         {
-                            num -= 27;
+                            height -= 27;
                         }
-                        if (GetUnlockedBy(forId) == 2)
+                        if (GetUnlockedBy(itemClass) == 2)
                         {
-                            num -= 54;
+                            height -= 54;
                         }
-                        if (GetUnlockedBy(forId) == 3)
+                        if (GetUnlockedBy(itemClass) == 3)
                         {
-                            num -= 81;
+                            height -= 81;
                         }
-                        if (GetUnlockedBy(forId) == 4)
+                        if (GetUnlockedBy(itemClass) == 4)
                         {
-                            num -= 108;
+                            height -= 108;
                         }
                     }
                 }
-                ItemClass forId2 = ItemClass.GetForId(recipe.itemValueType);
-                if (forId2 != null && recipe.craftingToolType > 0 && ItemClass.list[recipe.craftingToolType] != null)
+                ItemClass recipeItemClass = ItemClass.GetForId(recipe.itemValueType);
+                if (recipeItemClass != null && recipe.craftingToolType > 0 && ItemClass.list[recipe.craftingToolType] != null)
                 {
-                    num -= 34;
+                    height -= 34;
                 }
             }
-            return num;
+            return height;
         }
     }
 }

@@ -9,41 +9,34 @@ namespace GarnoRio
             string result = "YE_Background_DisplayStats7";
             if (itemClass != null)
             {
-                string result2 = "YE_Background_DisplayStats1";
-                string result3 = "YE_Background_DisplayStats2";
-                string result4 = "YE_Background_DisplayStats3";
-                string result5 = "YE_Background_DisplayStats4";
-                string result6 = "YE_Background_DisplayStats5";
-                string result7 = "YE_Background_DisplayStats6";
-                string result8 = "YE_Background_DisplayStats7";
-                int num = RX_SizeableItemInfoWindow.NewStatsCount(itemDisplayEntry);
-                if (num == 1)
+                int statsCount = NewStatsCount(itemDisplayEntry);
+                if (statsCount == 1)
                 {
-                    result = result2;
+                    result = "YE_Background_DisplayStats1";
                 }
-                if (num == 2)
+                if (statsCount == 2)
                 {
-                    result = result3;
+                    result = "YE_Background_DisplayStats2";
                 }
-                if (num == 3)
+                if (statsCount == 3)
                 {
-                    result = result4;
+                    result = "YE_Background_DisplayStats3";
                 }
-                if (num == 4)
+                if (statsCount == 4)
                 {
-                    result = result5;
+                    result = "YE_Background_DisplayStats4";
                 }
-                if (num == 5)
+                if (statsCount == 5)
                 {
-                    result = result6;
+                    result = "YE_Background_DisplayStats5";
                 }
-                if (num == 6)
+                if (statsCount == 6)
                 {
-                    result = result7;
+                    result = "YE_Background_DisplayStats6";
                 }
-                if (num == 7)
+                if (statsCount == 7)
                 {
-                    result = result8;
+                    result = "YE_Background_DisplayStats7";
                 }
             }
             return result;
@@ -63,72 +56,72 @@ namespace GarnoRio
         }
         public static int ShowStatsHeight(ItemClass itemClass, ItemDisplayEntry itemDisplayEntry)
         {
-            int num = 196;
+            int height = 196;
             if (itemClass != null)
             {
-                int num2 = NewStatsCount(itemDisplayEntry);
-                if (num2 == 1)
+                int statsCount = NewStatsCount(itemDisplayEntry);
+                if (statsCount == 1)
                 {
-                    num -= 168;
+                    height -= 168;
                 }
-                if (num2 == 2)
+                if (statsCount == 2)
                 {
-                    num -= 140;
+                    height -= 140;
                 }
-                if (num2 == 3)
+                if (statsCount == 3)
                 {
-                    num -= 112;
+                    height -= 112;
                 }
-                if (num2 == 4)
+                if (statsCount == 4)
                 {
-                    num -= 84;
+                    height -= 84;
                 }
-                if (num2 == 5)
+                if (statsCount == 5)
                 {
-                    num -= 56;
+                    height -= 56;
                 }
-                if (num2 == 6)
+                if (statsCount == 6)
                 {
-                    num -= 28;
+                    height -= 28;
                 }
-                if (num2 == 7)
+                if (statsCount == 7)
                 {
-                    num = 196;
+                    height = 196;
                 }
             }
-            return num;
+            return height;
         }
         public static string ShowDescriptionPos(ItemClass itemClass, ItemDisplayEntry itemDisplayEntry)
         {
             string result = "0,-204";
             if (itemClass != null)
             {
-                int num = NewStatsCount(itemDisplayEntry);
-                if (num == 1)
+                int statsCount = NewStatsCount(itemDisplayEntry);
+                if (statsCount == 1)
                 {
                     result = "0,-37";
                 }
-                if (num == 2)
+                if (statsCount == 2)
                 {
                     result = "0,-65";
                 }
-                if (num == 3)
+                if (statsCount == 3)
                 {
                     result = "0,-93";
                 }
-                if (num == 4)
+                if (statsCount == 4)
                 {
                     result = "0,-121";
                 }
-                if (num == 5)
+                if (statsCount == 5)
                 {
                     result = "0,-148";
                 }
-                if (num == 6)
+                if (statsCount == 6)
                 {
                     result = "0,-176";
                 }
-                if (num == 7)
+                if (statsCount == 7)
                 {
                     result = "0,-204";
                 }
@@ -137,40 +130,40 @@ namespace GarnoRio
         }
         public static int ShowDescriptionHeight(ItemClass itemClass, ItemDisplayEntry itemDisplayEntry)
         {
-            int num = 250;
+            int height = 250;
             if (itemClass != null)
             {
-                int num2 = NewStatsCount(itemDisplayEntry);
-                if (num2 == 1)
+                int statsCount = NewStatsCount(itemDisplayEntry);
+                if (statsCount == 1)
                 {
-                    num += 168;
+                    height += 168;
                 }
-                if (num2 == 2)
+                if (statsCount == 2)
                 {
-                    num += 140;
+                    height += 140;
                 }
-                if (num2 == 3)
+                if (statsCount == 3)
                 {
-                    num += 112;
+                    height += 112;
                 }
-                if (num2 == 4)
+                if (statsCount == 4)
                 {
-                    num += 84;
+                    height += 84;
                 }
-                if (num2 == 5)
+                if (statsCount == 5)
                 {
-                    num += 56;
+                    height += 56;
                 }
-                if (num2 == 6)
+                if (statsCount == 6)
                 {
-                    num += 28;
+                    height += 28;
                 }
-                if (num2 == 7)
+                if (statsCount == 7)
                 {
-                    num = 250;
+                    height = 250;
                 }
             }
-            return num;
+            return height;
         }
     }
 }
