@@ -39,7 +39,7 @@ namespace GarnoRio
          }
          if(_name == "find_localization")
          {
-            tolocal = StringParsers.ParseBool(_value);
+            findLocalization = StringParsers.ParseBool(_value);
             return true;
          }
          return base.ParseAttribute(_name, _value, _parent);
@@ -51,12 +51,12 @@ namespace GarnoRio
          // if that returns null, the method falls through to the warning and returns null.
          if (file == null)
          {
-            string temp = ModConditions.PatchNotesView("PatchNote");
+            string path = ModConditions.PatchNotesView("PatchNote");
 
-            if (temp != null)
+            if (path != null)
             {
                Debug.LogWarning("encontrado");
-               return temp;
+               return path;
             }
            
 
@@ -64,10 +64,10 @@ namespace GarnoRio
 
          if (file != null)
          {
-            string temp = ModManager.PatchModPathString(file);
-            if (temp != null)
+            string path = ModManager.PatchModPathString(file);
+            if (path != null)
             {
-               return temp;
+               return path;
             }
          }
          Debug.LogWarning("archivo perio");
@@ -77,42 +77,42 @@ namespace GarnoRio
       public string PatchNotesValue()
       {
          string path = GetFile();
-         string str = string.Empty;
+         string text = string.Empty;
 
          // A null path gives an empty string, so the panel shows nothing and no document is
          // loaded.
          if (path == null)
          {
-            return str;
+            return text;
          }
       
             XDocument xml = XDocument.Load(path);
             IEnumerable<XElement> elements = xml.Root.Elements();
-            foreach (XElement node in elements)
+            foreach (XElement section in elements)
             {
                // Example: <notes><s value="1.2"><l value="Fixed X"/></s></notes> yields
                // "[FFF200]1.2[-]\nFixed X\n", with the section header wrapped in NGUI color markup
                // and each child on its own line.
-               str = str + "[FFF200]" + node.GetAttribute("value") + "[-]\n";
+               text = text + "[FFF200]" + section.GetAttribute("value") + "[-]\n";
 
-               foreach (XElement nodes in node.Elements())
+               foreach (XElement line in section.Elements())
                {
-                  if (!tolocal)
+                  if (!findLocalization)
                   {
-                     str = str + nodes.GetAttribute("value") + "\n";
+                     text = text + line.GetAttribute("value") + "\n";
                   }
                   else
                   {
                      // A child's localization key is used only when find_localization is true and
                      // the key exists; otherwise its value attribute is shown.
-                     if (Localization.Exists(nodes.GetAttribute("localization")))
+                     if (Localization.Exists(line.GetAttribute("localization")))
                      {
-                        str = str + Localization.Get(nodes.GetAttribute("localization")) + "\n";
+                        text = text + Localization.Get(line.GetAttribute("localization")) + "\n";
 
                      }
                      else
                      {
-                        str = str + nodes.GetAttribute("value") + "\n";
+                        text = text + line.GetAttribute("value") + "\n";
 
                      }
                   }
@@ -121,11 +121,11 @@ namespace GarnoRio
             }
 
          
-         return str;
+         return text;
       }
 
       private string file;
 
-      private bool tolocal = false;
+      private bool findLocalization = false;
    }
 }

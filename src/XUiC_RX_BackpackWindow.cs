@@ -13,16 +13,14 @@ namespace GarnoRio
 
         public override bool GetBindingValue(ref string value, string bindingName)
 		{
-			string name = bindingName;
-
-			if(name == "currencyweight")
+			if(bindingName == "currencyweight")
             {
-				value = 0 + "";
+				value = "0";
 				if(localPlayer != null)
                 {
 					// Reads two buff custom variables that default to 0, so 45 and 120 give
 					// "45/120". With no player yet, the text stays "0".
-					value = localPlayer.Buffs.GetCustomVar("$buffCarryDisplayPerc", 0f) + "" + "/" + localPlayer.Buffs.GetCustomVar("MaxEncumbrance", 0f);
+					value = localPlayer.Buffs.GetCustomVar("$buffCarryDisplayPerc", 0f) + "/" + localPlayer.Buffs.GetCustomVar("MaxEncumbrance", 0f);
 
 
 

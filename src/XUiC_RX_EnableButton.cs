@@ -11,12 +11,12 @@ namespace GarnoRio
       public override void Init()
       {
          base.Init();
-         SkipButton = (base.GetChildById("skipnews") as XUiC_SimpleButton);
+         SkipButton = base.GetChildById("skipnews") as XUiC_SimpleButton;
          if (SkipButton != null)
          {
             SkipButton.OnPressed += OnPress_Skip;
          }
-         MusicButton = (base.GetChildById("changemusic") as XUiC_SimpleButton);
+         MusicButton = base.GetChildById("changemusic") as XUiC_SimpleButton;
          if (MusicButton != null)
          {
             MusicButton.OnPressed += OnPress_Music;
@@ -60,24 +60,22 @@ namespace GarnoRio
       /// </summary>
       public override bool GetBindingValue(ref string value, string bindingName)
       {
-         string name = bindingName;
-
-         if(name == "skipnewson")
+         if(bindingName == "skipnewson")
          {
             value = RX_Settings.SkipNews.ToString();
             return true;
          }
-         if (name == "skipnewsoff")
+         if (bindingName == "skipnewsoff")
          {
             value = (!RX_Settings.SkipNews).ToString();
             return true;
          }
-         if (name == "changemusicon")
+         if (bindingName == "changemusicon")
          {
             value = RX_Settings.MenuMusic.ToString();
             return true;
          }
-         if (name == "changemusicoff")
+         if (bindingName == "changemusicoff")
          {
             value = (!RX_Settings.MenuMusic).ToString();
             return true;
@@ -90,13 +88,13 @@ namespace GarnoRio
       {
          // The new value is derived from the getter, so it toggles whatever RX_Settings currently
          // holds. RefreshBindings(true) then redraws both bindings of the pair.
-         SkipNewsValue = (!SkipNewsValue);
+         SkipNewsValue = !SkipNewsValue;
          base.RefreshBindings(true);
       }
 
       public void OnPress_Music(XUiController _sender, int _mouseButton)
       {
-         ChangeMusicValue = (!ChangeMusicValue);
+         ChangeMusicValue = !ChangeMusicValue;
          base.RefreshBindings(true);
       }
 

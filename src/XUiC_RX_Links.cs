@@ -11,10 +11,10 @@ namespace GarnoRio
         public override void Init()
         {
             base.Init();
-            XUiC_SimpleButton xUiC_SimpleButton = base.GetChildById("linkprivate") as XUiC_SimpleButton;
-            if (xUiC_SimpleButton != null)
+            XUiC_SimpleButton btnLink = base.GetChildById("linkprivate") as XUiC_SimpleButton;
+            if (btnLink != null)
             {
-                xUiC_SimpleButton.OnPressed += this.XUiC_SimpleButton_OnPressed;
+                btnLink.OnPressed += this.btnLink_OnPressed;
             }
 
         }
@@ -58,12 +58,11 @@ namespace GarnoRio
 			{
 				return string.Empty;
 			}
-			string text = this.linktext;
-			return text;
+			return this.linktext;
 		}
 
 
-		private void XUiC_SimpleButton_OnPressed(XUiController _sender, int _mouseButton)
+		private void btnLink_OnPressed(XUiController _sender, int _mouseButton)
 		{
 			Application.OpenURL(this.getLinkText());
 	

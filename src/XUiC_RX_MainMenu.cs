@@ -19,10 +19,10 @@ namespace GarnoRio
 			// must run before those are used.
 			XUiC_MainMenu.ID = base.WindowGroup.ID;
 
-			btnRXMods = (base.GetChildById("btnDownloadMods") as XUiC_SimpleButton);
+			btnRXMods = base.GetChildById("btnDownloadMods") as XUiC_SimpleButton;
 			btnRXMods.OnPressed += new XUiEvent_OnPressEventHandler(btnRXMods_OnPressed);
 
-			btnRXModsActive = (base.GetChildById("btnActiveMods") as XUiC_SimpleButton);
+			btnRXModsActive = base.GetChildById("btnActiveMods") as XUiC_SimpleButton;
 			if (this.btnRXModsActive != null)
 			{
 				this.btnRXModsActive.OnPressed += this.btnRXModsActive_OnPressed;
@@ -45,14 +45,12 @@ namespace GarnoRio
 
 		public override bool GetBindingValue(ref string _value, string _bindingName)
 		{
-			string name = _bindingName;
-
-			if (name == "playername")
+			if (_bindingName == "playername")
 			{
-				string temp = GamePrefs.GetString(EnumGamePrefs.PlayerName);
-				if (temp != string.Empty)
+				string playerName = GamePrefs.GetString(EnumGamePrefs.PlayerName);
+				if (playerName != string.Empty)
 				{
-					_value = temp;
+					_value = playerName;
 				}
 				else
 				{

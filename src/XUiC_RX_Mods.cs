@@ -2,7 +2,7 @@
  * Runs a window listing companion mods. Each link button opens the URL written as its own label
  * text, a back button and the Escape key return to the main menu, and two bindings report
  * incompatible and private mods. Init records the window group ID in a static field so the main
- * menu can open this window, and attaches handlers only to buttons the layout contains. The modXui
+ * menu can open this window, and attaches handlers only to buttons the layout contains. The modLocation
  * field is filled once at construction from ModConditions and gates both bindings.
  */
 using UnityEngine;
@@ -19,7 +19,7 @@ namespace GarnoRio
 		/// Evaluated in the field initializer, so the mod location is looked up once per controller
 		/// instance. A null result leaves both bindings untouched.
 		/// </summary>
-		private string modXui = ModConditions.GetAllModLocations("GarnoRio");
+		private string modLocation = ModConditions.GetAllModLocations("GarnoRio");
 		private XUiC_SimpleButton btnLinkForge;
 		private XUiC_SimpleButton btnLinkQueue;
 		private XUiC_SimpleButton btnLinkToolbelt12;
@@ -131,7 +131,7 @@ namespace GarnoRio
 			btnLinkModSlotLevel = this.GetChildById("linkmodslots") as XUiC_SimpleButton;
 			if (this.btnLinkModSlotLevel != null)
 			{
-				this.btnLinkModSlotLevel.OnPressed += this.btnLinkModSlotlevel_OnPressed;
+				this.btnLinkModSlotLevel.OnPressed += this.btnLinkModSlotLevel_OnPressed;
 			}
 
 			btnLinkUnknownIngredients = this.GetChildById("linkunknowingredients") as XUiC_SimpleButton;
@@ -143,10 +143,10 @@ namespace GarnoRio
 
 
 			// The back button is kept only as a local, since its handler needs nothing from it.
-			XUiC_SimpleButton xUiC_SimpleButton = base.GetChildById("btnBack") as XUiC_SimpleButton;
-			if (xUiC_SimpleButton != null)
+			XUiC_SimpleButton btnBack = base.GetChildById("btnBack") as XUiC_SimpleButton;
+			if (btnBack != null)
 			{
-				xUiC_SimpleButton.OnPressed += this.BtnBack_OnPressed;
+				btnBack.OnPressed += this.BtnBack_OnPressed;
 			}
 		}
 
@@ -210,7 +210,7 @@ namespace GarnoRio
 		{
 			Application.OpenURL(btnLinkRecipeTracker.Label.text);
 		}
-		private void btnLinkModSlotlevel_OnPressed(XUiController _sender, int _mouseButton)
+		private void btnLinkModSlotLevel_OnPressed(XUiController _sender, int _mouseButton)
 		{
 			Application.OpenURL(btnLinkModSlotLevel.Label.text);
 		}
@@ -230,14 +230,12 @@ namespace GarnoRio
 
 		public override bool GetBindingValue(ref string value, string bindingName)
 		{
-			string name = bindingName;
-
-			if (name == "califigmod")
+			if (bindingName == "califigmod")
 			{
-				// When modXui is null, the binding returns true with the value unchanged.
+				// When modLocation is null, the binding returns true with the value unchanged.
 				// Otherwise it shows the incompatible-mod text, logging an error, or an empty
 				// string when ModConditions reports none.
-				if (modXui != null)
+				if (modLocation != null)
 				{
 					if (ModConditions.GetIncompatibleMod() != null)
 					{
@@ -255,11 +253,11 @@ namespace GarnoRio
 				return true;
 			}
 
-			if (name == "modWarning")
+			if (bindingName == "modWarning")
 			{
-				if (modXui != null)
+				if (modLocation != null)
 				{
-					// Shows whatever ModConditions.GetPrivateMods returns; with modXui null, the
+					// Shows whatever ModConditions.GetPrivateMods returns; with modLocation null, the
 					// value is left as passed in.
 					value = ModConditions.GetPrivateMods();
 				}

@@ -2,7 +2,7 @@
  * Supplies two patch-notes bindings. patchnotesxml shows the first lines of the mod's
  * Config/PatchNotes.xml read as plain text, optionally passed through Localization. patchnotestxt
  * stacks the localization entries patch_1, patch_2 and so on. Layout attributes set how many lines
- * or entries to show and whether lines are localized, and both bindings are skipped while modXui
+ * or entries to show and whether lines are localized, and both bindings are skipped while modLocation
  * is null.
  */
 using System;
@@ -21,12 +21,10 @@ namespace GarnoRio
 
       public override bool GetBindingValue(ref string value, string bindingName)
       {
-         string name = bindingName;
-
-         if (name == "patchnotesxml")
+         if (bindingName == "patchnotesxml")
          {
-            // With modXui null, the binding still returns true but leaves the value as passed in.
-            if (modXui != null)
+            // With modLocation null, the binding still returns true but leaves the value as passed in.
+            if (modLocation != null)
             {
                value = this.getPatchTextXml();
             }
@@ -34,9 +32,9 @@ namespace GarnoRio
             return true;
          }
 
-         if (name == "patchnotestxt")
+         if (bindingName == "patchnotestxt")
          {
-            if (modXui != null)
+            if (modLocation != null)
             {
                value = this.getPatchTextTxt();
             }
@@ -63,7 +61,7 @@ namespace GarnoRio
                   return true;
 
                case "localizationtext":
-                  parseBoolXml(value);
+                  parseLocalizationText(value);
                   return true;
 
                default:
@@ -74,34 +72,34 @@ namespace GarnoRio
          return false;
       }
 
-      private void parseBoolXml(string typevalor)
+      private void parseLocalizationText(string text)
       {
-         if (string.IsNullOrEmpty(typevalor))
+         if (string.IsNullOrEmpty(text))
          {
             return;
          }
-         localbool = StringParsers.ParseBool(typevalor);
+         localizeLines = StringParsers.ParseBool(text);
       }
 
-      private void parseTextXml(string typevalor)
+      private void parseTextXml(string text)
       {
-         if (string.IsNullOrEmpty(typevalor))
+         if (string.IsNullOrEmpty(text))
          {
             return;
          }
-         this.localtextxml = typevalor;
+         this.textCountXml = text;
       }
 
       private string getPatchTextXml()
       {
          // When no count was set, five lines are taken.
-         if (localtextxml == null || localtextxml == string.Empty)
+         if (textCountXml == null || textCountXml == string.Empty)
          {
-            localtextxml = 5.ToString();
+            textCountXml = "5";
             UnityEngine.Debug.Log(ModStrings.modpatchname + "Add the attribute 'textcountxml' and add your 'value' on numbers, The default value will be 5, for {patchnotesxml}");
          }
 
-         string strfull = "";
+         string result = "";
          string patchname = "PatchNotes";
          string modFolder = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly()).Path;
          // The path is Mods/<mod folder>/Config/PatchNotes.xml under the current working
@@ -116,7 +114,7 @@ namespace GarnoRio
          try
          {
             // Text that is not a number logs the FormatException and yields an empty string.
-            valuenumber = Int32.Parse(localtextxml);
+            valuenumber = Int32.Parse(textCountXml);
          }
          catch (FormatException ex)
          {
@@ -131,9 +129,9 @@ namespace GarnoRio
          // Example: 8 lines with a count of 5 gives the first five lines, each followed by a
          // newline, then "- and more.......". 3 lines with a count of 5 gives all three and no
          // suffix.
-         var bol = totallines > valuenumber;
+         bool hasMore = totallines > valuenumber;
 
-         if (bol)
+         if (hasMore)
          {
             totallines = valuenumber;
          }
@@ -142,54 +140,54 @@ namespace GarnoRio
          {
             if (i <= lines.Length)
             {
-               if (localbool)
+               if (localizeLines)
                {
                   // Each line, without a trailing carriage return, is used as the localization key.
-                  strfull += Localization.Get(lines[i].TrimEnd('\r'));
+                  result += Localization.Get(lines[i].TrimEnd('\r'));
                }
                else
                {
-                  strfull += lines[i];
+                  result += lines[i];
                }
             }
 
             if (i < totallines)
             {
-               strfull += "\n";
+               result += "\n";
             }
          }
-         if (bol)
+         if (hasMore)
          {
-            strfull += ("- and more.......");
+            result += "- and more.......";
          }
 
-         return strfull;
+         return result;
       }
 
 
 
-      private void parseTextTxt(string typevalor)
+      private void parseTextTxt(string text)
       {
-         if (string.IsNullOrEmpty(typevalor))
+         if (string.IsNullOrEmpty(text))
          {
             return;
          }
-         this.localtexttxt = typevalor;
+         this.textCountTxt = text;
       }
 
       private string getPatchTextTxt()
       {
-         if (localtexttxt == null || localtextxml == string.Empty)
+         if (textCountTxt == null || textCountXml == string.Empty)
          {
-            localtexttxt = 5.ToString();
+            textCountTxt = "5";
             UnityEngine.Debug.Log(ModStrings.modpatchname + "Add the attribute 'textcounttxt' and add your 'value' on numbers, The default value will be 5, for {patchnotestxt}");
          }
 
-         string strfull = "";
+         string result = "";
          int number;
          try
          {
-            number = Int32.Parse(localtexttxt);
+            number = Int32.Parse(textCountTxt);
          }
          catch (FormatException ex)
          {
@@ -201,20 +199,20 @@ namespace GarnoRio
          // followed by a newline. A count of zero or less yields an empty string.
          for (int i = 1; i <= number; i++)
          {
-            strfull += (Localization.Get("patch_" + i)) + "\n";
+            result += Localization.Get("patch_" + i) + "\n";
          }
 
-         return strfull;
+         return result;
       }
 
 
 
-      private string modXui = ModConditions.GetAllModLocations("GarnoRio");
+      private string modLocation = ModConditions.GetAllModLocations("GarnoRio");
 
-      private string localtextxml;
+      private string textCountXml;
 
-      private string localtexttxt;
+      private string textCountTxt;
 
-      private bool localbool;
+      private bool localizeLines;
    }
 }
