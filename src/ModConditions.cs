@@ -7,7 +7,7 @@ namespace GarnoRio
 {
     class ModConditions
     {
-        public static string otherDirectories
+        public static string modsDirectory
         {
             get => Application.platform == RuntimePlatform.WindowsServer || Application.platform == RuntimePlatform.LinuxServer ? Application.dataPath + "/../../Mods" : Application.dataPath + "/../Mods";
         }
@@ -17,10 +17,10 @@ namespace GarnoRio
             {
                 return null;
             }
-            string[] folders = Directory.GetDirectories(otherDirectories);
+            string[] folders = Directory.GetDirectories(modsDirectory);
             foreach (string mod in folders)
             {
-                string loc = Path.Combine(Environment.CurrentDirectory, "Mods", @mod, modName + ".dll");
+                string loc = Path.Combine(Environment.CurrentDirectory, "Mods", mod, modName + ".dll");
                 if (File.Exists(loc))
                 {
                     return loc;
@@ -36,8 +36,8 @@ namespace GarnoRio
                 return null;
             }
 			Mod executingMod = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly());
-			string text = executingMod.Path;
-            string loc = Path.Combine(new string[]{Environment.CurrentDirectory, "Mods", @text, "Config", modName + ".xml"});
+			string modPath = executingMod.Path;
+            string loc = Path.Combine(new string[]{Environment.CurrentDirectory, "Mods", modPath, "Config", modName + ".xml"});
             if (File.Exists(loc))
             {
                 return loc;
@@ -52,7 +52,7 @@ namespace GarnoRio
                 return null;
             }
 			Mod executingMod = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly());
-			string text = executingMod.Path;
+			string modPath = executingMod.Path;
             string loc = Path.Combine(Environment.CurrentDirectory, "Data", "Config", modName + ".xml");
             if (File.Exists(loc))
             {
@@ -65,7 +65,7 @@ namespace GarnoRio
 		{
 			for(int j = 0; j < crafting.Count; j++)
 			{
-				if(crafting.Count > 0 && j - 0 == 0)
+				if(crafting.Count > 0 && j == 0)
 				{
 					text = string.Format("{0}\n[00DEFF]{1}[-]: {2}", text, Localization.Get("YEAreaName", false), "");
 				}
@@ -83,17 +83,16 @@ namespace GarnoRio
 		}
 		public static string PatchNotesView(string path)
 		{
-            string Appspatch = string.Empty;
             if(path == null || path == ""){
                 return null;
             }
-			string[] folders = Directory.GetDirectories(otherDirectories);
+			string[] folders = Directory.GetDirectories(modsDirectory);
 			foreach(string mod in folders)
 			{
-				string loc = Path.Combine(Environment.CurrentDirectory, "Mods", @mod,"Config", path + ".xml");
+				string loc = Path.Combine(Environment.CurrentDirectory, "Mods", mod,"Config", path + ".xml");
 				if(File.Exists(loc))
 				{
-					return Appspatch = loc;
+					return loc;
 				}
 			}
 			return null;
@@ -105,8 +104,8 @@ namespace GarnoRio
                 return null;
             }
 			Mod executingMod = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly());
-			string text = executingMod.Path;
-            string loc = Path.Combine(new string[]{Environment.CurrentDirectory, "Mods", @text, "Config", modName + ".xml"});
+			string modPath = executingMod.Path;
+            string loc = Path.Combine(new string[]{Environment.CurrentDirectory, "Mods", modPath, "Config", modName + ".xml"});
             if (File.Exists(loc))
             {
                 return loc;
@@ -115,20 +114,19 @@ namespace GarnoRio
             return null;
         }
         //Language Text
-        public static string ParseLocalText(string localtext, string[] localtext2, char localtext3){
+        public static string ParseLocalText(string localtext, string[] lines, char separator){
             if (string.IsNullOrEmpty(localtext))
             {
                 return "";
             }
-            localtext2 = localtext.Split(localtext3);
+            lines = localtext.Split(separator);
             return "";
         }
 
         //returns the first loaded mod that is not compatible
         public static string GetIncompatibleMod()
         {
-            List <Mod> mods = new List<Mod>();
-            mods = ModManager.GetLoadedMods();
+            List <Mod> mods = ModManager.GetLoadedMods();
             foreach (Mod mod in mods)
             {
 

@@ -2,7 +2,7 @@ namespace GarnoRio
 {
 	class ModStrings
 	{
-        public static string vesionvalue = "2.0.6";
+        public static string versionvalue = "2.0.6";
         public static string attvalue = "'5'";
         public static string attributetxt = "textcounttxt";
         public static string attributexml = "textcountxml";

@@ -7,10 +7,10 @@ namespace GarnoRio
 {
 	class RX_AudioTypes
     {
-        public static AudioType GetAudioFormat(string musicFolder)
+        public static AudioType GetAudioFormat(string musicFile)
         {
-            string audioPath = Path.GetExtension(musicFolder).ToLowerInvariant();
-            switch (@audioPath)
+            string extension = Path.GetExtension(musicFile).ToLowerInvariant();
+            switch (extension)
             {
                 case ".xm":
                     return AudioType.XM;

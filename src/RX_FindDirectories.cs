@@ -11,12 +11,12 @@ namespace GarnoRio
             {
                 return null;
             }
-            string Path = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly()).Path + folder;
-            if (!SdDirectory.Exists(Path))
+            string path = ModManager.GetModForAssembly(Assembly.GetExecutingAssembly()).Path + folder;
+            if (!SdDirectory.Exists(path))
             {
                 return null;
             }
-            return Path;
+            return path;
         }
     }
 }

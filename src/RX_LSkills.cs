@@ -5,15 +5,14 @@ namespace GarnoRio
 {
     class RX_LSkills
     {
-        public static readonly string twelveT = "/blocks/block[@name='GALMEVOConfigBlock']/property[@name='ToolbeltTwelve']/@value";
-        public static readonly string fifteenT = "/blocks/block[@name='GALMEVOConfigBlock']/property[@name='ToolbeltFifteen']/@value";
+        public static readonly string toolbeltTwelve = "/blocks/block[@name='GALMEVOConfigBlock']/property[@name='ToolbeltTwelve']/@value";
+        public static readonly string toolbeltFifteen = "/blocks/block[@name='GALMEVOConfigBlock']/property[@name='ToolbeltFifteen']/@value";
         public static readonly string traderDestructible = "/blocks/block[@name='GALMEVOConfigBlock']/property[@name='TraderDestructible']/@value";
 
-        public static string GetSKillLocalization()
+        public static string GetSkillLocalization()
         {
             string content = string.Empty;
             List<string> Rows = new List<string>();
-            Rows.Clear();
 
             Rows.Add("Key,english,german,spanish,french,italian,japanese,koreana,polish,brazilian,russian,turkish,schinese,tchinese");
             Rows.Add("hiddenSkill,\"\",\"\",\"\",,,,,,,,,,");
@@ -52,7 +51,6 @@ namespace GarnoRio
         {
             string content = string.Empty;
             List<string> Rows = new List<string>();
-            Rows.Clear();
 
             Rows.Add("Key,File,Type,UsedInMainMenu,NoTranslate,english,Context / Alternate Text,german,spanish,french,italian,japanese,koreana,polish,brazilian,russian,turkish,schinese,tchinese");
             Rows.Add("lootEntity,UI,Use Prompt,,,{0} Search [50FEFF]{1}[-] ([03F58A]Untouched[-]),,{0} [50FEFF]{1}[-] durchsuchen ([03F58A]Unberührt[-]),{0} Registrar [50FEFF]{1}[-] ([03F58A]Intacto[-]),{0} Fouiller [50FEFF]{1}[-] ([03F58A]intact[-]),{0} Esamina [50FEFF]{1}[-] ([03F58A]Nuovo[-]),<{0}>で[50FEFF]{1}[-]([03F58A]を調べる[-]),{0} [50FEFF]{1}[-]([03F58A]손대지 않은[-]) 검색,{0} Przeszukaj: [50FEFF]{1}[-] ([03F58A]nienaruszone[-]),{0} Buscar [50FEFF]{1}[-] ([03F58A]intocado[-]),{0}: обыскать тело ([50FEFF]{1}[-]) ([03F58A]нетронуто[-]),{0} Ara: [50FEFF]{1}[-] ([03F58A]Dokunulmamış[-]),{0} 搜索 [50FEFF]{1}[-]（[03F58A]未触碰过[-]）,{0} 搜索[50FEFF]{1}[-]（[03F58A]未觸及[-]）");

@@ -7,7 +7,7 @@ namespace GarnoRio
 {
     internal class RX_ModSettings
     {
-        public static void RemoveFolder(string path, string _folder, ref bool _imposible)
+        public static void RemoveFolder(string path, string _folder, ref bool _impossible)
         {
             try
             {
@@ -15,13 +15,13 @@ namespace GarnoRio
                 if (Directory.Exists(path))
                 {
                     Directory.Delete(path, true);
-                    _imposible = false;
+                    _impossible = false;
                 }
             }
             catch
             {
                 Debug.LogWarning("Return to Main Menu");
-                _imposible = true;
+                _impossible = true;
             }
         }
         public static void CreateFolder(string path, string pathbase, bool extract, string _fileExtractName)
@@ -66,7 +66,7 @@ namespace GarnoRio
             }
         }
 
-        public static void CreateFileXml(string path, string _xmlName, string _modName, string _modDisplayName, string _modDesc, string _modAuthor, string _modVersion, string _modWebside, string _newNode = "", string _newValue = "", bool _hasnewNode = false, string _fileExtractName = "", bool extract = false)
+        public static void CreateFileXml(string path, string _xmlName, string _modName, string _modDisplayName, string _modDesc, string _modAuthor, string _modVersion, string _modWebsite, string _newNode = "", string _newValue = "", bool _hasnewNode = false, string _fileExtractName = "", bool extract = false)
         {
             string pathbase = path + "/XAlladexXUI_Stable";
             path = path + "/" + _modName;
@@ -90,7 +90,7 @@ namespace GarnoRio
                 root.AppendChild(XmlElement(xmlDoc, "Description", "value", _modDesc));
                 root.AppendChild(XmlElement(xmlDoc, "Author", "value", _modAuthor));
                 root.AppendChild(XmlElement(xmlDoc, "Version", "value", _modVersion));
-                root.AppendChild(XmlElement(xmlDoc, "Website", "value", _modWebside));
+                root.AppendChild(XmlElement(xmlDoc, "Website", "value", _modWebsite));
 
                 if (_hasnewNode && !string.IsNullOrEmpty(_newNode))
                 {
@@ -99,7 +99,7 @@ namespace GarnoRio
 
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
-                settings.IndentChars = ("\t");
+                settings.IndentChars = "\t";
                 using XmlWriter writer = XmlWriter.Create(path + "/" + _xmlName, settings);
                 xmlDoc.Save(writer);
             }
@@ -118,14 +118,14 @@ namespace GarnoRio
 
         public static XmlElement XmlElement(XmlDocument xmlDocument, string _XNode, string _Property, string _Value)
         {
-            XmlElement value = xmlDocument.CreateElement(_XNode);
+            XmlElement element = xmlDocument.CreateElement(_XNode);
 
             XmlAttribute xmlAttribute = xmlDocument.CreateAttribute(_Property);
             xmlAttribute.Value = _Value;
 
-            value.Attributes.Append(xmlAttribute);
+            element.Attributes.Append(xmlAttribute);
 
-            return value;
+            return element;
         }
         public static bool HasModFolderLocalization(string path, string _modName)
         {
@@ -175,16 +175,16 @@ namespace GarnoRio
                 XmlElement root = xmlDoc.CreateElement("configs");
                 xmlDoc.AppendChild(root);
 
-                XmlElement elemenset = xmlDoc.CreateElement("set");
-                XmlAttribute toset = xmlDoc.CreateAttribute("xpath");
-                toset.Value = _set;
-                elemenset.InnerText = _setValue;
-                elemenset.Attributes.Append(toset);
-                root.AppendChild(elemenset);
+                XmlElement setElement = xmlDoc.CreateElement("set");
+                XmlAttribute xpath = xmlDoc.CreateAttribute("xpath");
+                xpath.Value = _set;
+                setElement.InnerText = _setValue;
+                setElement.Attributes.Append(xpath);
+                root.AppendChild(setElement);
 
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
-                settings.IndentChars = ("\t");
+                settings.IndentChars = "\t";
                 settings.OmitXmlDeclaration = true;
                 using XmlWriter writer = XmlWriter.Create(path + "/" + _xmlName, settings);
                 xmlDoc.Save(writer);
@@ -219,7 +219,7 @@ namespace GarnoRio
 
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
-                settings.IndentChars = ("\t");
+                settings.IndentChars = "\t";
                 using XmlWriter writer = XmlWriter.Create(path + "/" + _createFolderName + "/" + _xmlName, settings);
                 xmlDoc.Save(writer);
             }

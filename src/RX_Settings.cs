@@ -16,10 +16,10 @@ namespace GarnoRio
         private static void CreateXml()
         {
             XmlDocument xmlDocument = new XmlDocument();
-            XmlElement newChild = xmlDocument.CreateElement("Config");
-            xmlDocument.AppendChild(newChild);
-            newChild.AppendChild(RX_ModSettings.XmlElement(xmlDocument, "SkipNews", "value", "false"));
-            newChild.AppendChild(RX_ModSettings.XmlElement(xmlDocument, "ChangeMusic", "value", "false"));
+            XmlElement root = xmlDocument.CreateElement("Config");
+            xmlDocument.AppendChild(root);
+            root.AppendChild(RX_ModSettings.XmlElement(xmlDocument, "SkipNews", "value", "false"));
+            root.AppendChild(RX_ModSettings.XmlElement(xmlDocument, "ChangeMusic", "value", "false"));
             XmlWriterSettings xmlWriterSettings = new XmlWriterSettings();
             xmlWriterSettings.Indent = true;
             xmlWriterSettings.IndentChars = "\t";
@@ -48,8 +48,8 @@ namespace GarnoRio
                         CreateXml();
                         _XMLData = XDocument.Load(path);
                     }
-                    IEnumerable<XElement> _Active = _XMLData.Root.Elements();
-                    foreach (XElement item in _Active)
+                    IEnumerable<XElement> elements = _XMLData.Root.Elements();
+                    foreach (XElement item in elements)
                     {
                         if (item.Name == key)
                         {
@@ -80,8 +80,8 @@ namespace GarnoRio
                 {
                     _ModValues.Clear();
                     XDocument _XMLData = XDocument.Load(path);
-                    IEnumerable<XElement> _Active = _XMLData.Root.Elements();
-                    foreach (XElement item in _Active)
+                    IEnumerable<XElement> elements = _XMLData.Root.Elements();
+                    foreach (XElement item in elements)
                     {
                         _ModValues.Add(item.Name.ToString(), item.GetAttribute("value"));
                     }
@@ -102,23 +102,23 @@ namespace GarnoRio
         }
         public static bool GetBoolValue(string _Name)
         {
-            bool flag = false;
+            bool value = false;
             if (_ModValues.ContainsKey(_Name))
             {
-                string toParse;
-                if (_ModValues.TryGetValue(_Name, out toParse))
+                string text;
+                if (_ModValues.TryGetValue(_Name, out text))
                 {
                     try
                     {
-                        flag = StringParsers.ParseBool(toParse);
+                        value = StringParsers.ParseBool(text);
                     }
                     catch
                     {
-                        flag = false;
+                        value = false;
                     }
                 }
             }
-            return flag;
+            return value;
         }
     }
 }

@@ -82,7 +82,7 @@ namespace GarnoRio
         string alladexDarkFolderName = "XAlladexZDarkColor";
         bool folder12tMs = false;
         bool folder15tMs = false;
-        bool folderFogerMs = false;
+        bool folderForgeMs = false;
         bool folderQueueMs = false;
         bool folderBack60Ms = false;
         bool folderBack80Ms = false;
@@ -347,7 +347,7 @@ namespace GarnoRio
                         modFolder,
                         toolbelt12FolderName,
                         "blocks.xml",
-                        RX_LSkills.twelveT,
+                        RX_LSkills.toolbeltTwelve,
                         "true"
                     );
                 }
@@ -399,7 +399,7 @@ namespace GarnoRio
                         modFolder,
                         toolbelt15FolderName,
                         "blocks.xml",
-                        RX_LSkills.fifteenT,
+                        RX_LSkills.toolbeltFifteen,
                         "true"
                     );
                 }
@@ -450,12 +450,12 @@ namespace GarnoRio
 
             if (hasModFolder)
             {
-                RX_ModSettings.RemoveFolder(modFolder, forgeFolderName, ref folderFogerMs);
+                RX_ModSettings.RemoveFolder(modFolder, forgeFolderName, ref folderForgeMs);
                 RefreshBindings();
                 return;
             }
 
-            folderFogerMs = false;
+            folderForgeMs = false;
             RefreshBindings();
         }
 
@@ -840,7 +840,7 @@ namespace GarnoRio
             var localizationById = RX_ModSettings.HasModFolderLocalization(modFolder, modSquareSkillFolderName);
             if (localizationById)
             {
-                var skillLocal = RX_LSkills.GetSKillLocalization();
+                var skillLocal = RX_LSkills.GetSkillLocalization();
 
                 RX_ModSettings.CreateLocalization(
                     modFolder,
@@ -1238,7 +1238,7 @@ namespace GarnoRio
                     }
                 case "forgefailedms":
                     {
-                        value = !folderFogerMs || !RX_ModSettings.HasModFolder(modFolder, forgeFolderName) ? "" : RX_Localization.GetModRemove;
+                        value = !folderForgeMs || !RX_ModSettings.HasModFolder(modFolder, forgeFolderName) ? "" : RX_Localization.GetModRemove;
                         return true;
                     }
 
@@ -1265,21 +1265,21 @@ namespace GarnoRio
                     }
                 case "back60check":
                     {
-                        bool hasCheck = !RX_ModSettings.HasModFolder(modFolder, back60FolderName);
+                        bool isMissing = !RX_ModSettings.HasModFolder(modFolder, back60FolderName);
                         bool hasMod80 = RX_ModSettings.HasModFolder(modFolder, back80FolderName);
                         bool hasMod100 = RX_ModSettings.HasModFolder(modFolder, back100FolderName);
 
-                        if (!hasCheck)
+                        if (!isMissing)
                         {
                             value = RX_Localization.GetHaveMod;
                         }
 
-                        if (hasCheck && !hasMod80 && !hasMod100)
+                        if (isMissing && !hasMod80 && !hasMod100)
                         {
                             value = RX_Localization.GetNotHaveMod;
                         }
 
-                        if (hasCheck && (hasMod80 || hasMod100))
+                        if (isMissing && (hasMod80 || hasMod100))
                         {
                             value = RX_Localization.GetModBackpackExist;
                         }
@@ -1298,21 +1298,21 @@ namespace GarnoRio
                     }
                 case "back80check":
                     {
-                        bool hasCheck = !RX_ModSettings.HasModFolder(modFolder, back80FolderName);
+                        bool isMissing = !RX_ModSettings.HasModFolder(modFolder, back80FolderName);
                         bool hasMod60 = RX_ModSettings.HasModFolder(modFolder, back60FolderName);
                         bool hasMod100 = RX_ModSettings.HasModFolder(modFolder, back100FolderName);
 
-                        if (!hasCheck)
+                        if (!isMissing)
                         {
                             value = RX_Localization.GetHaveMod;
                         }
 
-                        if (hasCheck && !hasMod60 && !hasMod100)
+                        if (isMissing && !hasMod60 && !hasMod100)
                         {
                             value = RX_Localization.GetNotHaveMod;
                         }
 
-                        if (hasCheck && (hasMod60 || hasMod100))
+                        if (isMissing && (hasMod60 || hasMod100))
                         {
                             value = RX_Localization.GetModBackpackExist;
                         }
@@ -1331,21 +1331,21 @@ namespace GarnoRio
                     }
                 case "back100check":
                     {
-                        bool hasCheck = !RX_ModSettings.HasModFolder(modFolder, back100FolderName);
+                        bool isMissing = !RX_ModSettings.HasModFolder(modFolder, back100FolderName);
                         bool hasMod60 = RX_ModSettings.HasModFolder(modFolder, back60FolderName);
                         bool hasMod80 = RX_ModSettings.HasModFolder(modFolder, back80FolderName);
 
-                        if (!hasCheck)
+                        if (!isMissing)
                         {
                             value = RX_Localization.GetHaveMod;
                         }
 
-                        if (hasCheck && !hasMod60 && !hasMod80)
+                        if (isMissing && !hasMod60 && !hasMod80)
                         {
                             value = RX_Localization.GetNotHaveMod;
                         }
 
-                        if (hasCheck && (hasMod60 || hasMod80))
+                        if (isMissing && (hasMod60 || hasMod80))
                         {
                             value = RX_Localization.GetModBackpackExist;
                         }
@@ -1508,19 +1508,19 @@ namespace GarnoRio
                     }
                 case "toolbelt12check":
                     {
-                        bool hasCheck = !RX_ModSettings.HasModFolder(modFolder, toolbelt12FolderName);
+                        bool isMissing = !RX_ModSettings.HasModFolder(modFolder, toolbelt12FolderName);
                         bool hasMod15 = RX_ModSettings.HasModFolder(modFolder, toolbelt15FolderName);
 
-                        if (!hasCheck)
+                        if (!isMissing)
                         {
                             value = RX_Localization.GetHaveMod;
                         }
-                        if (hasCheck && !hasMod15)
+                        if (isMissing && !hasMod15)
                         {
                             value = RX_Localization.GetNotHaveMod;
                         }
 
-                        if (hasCheck && hasMod15)
+                        if (isMissing && hasMod15)
                         {
                             value = RX_Localization.GetModToolbeltExist;
                         }
@@ -1539,19 +1539,19 @@ namespace GarnoRio
                     }
                 case "toolbelt15check":
                     {
-                        bool hasCheck = !RX_ModSettings.HasModFolder(modFolder, toolbelt15FolderName);
+                        bool isMissing = !RX_ModSettings.HasModFolder(modFolder, toolbelt15FolderName);
                         bool hasMod12 = RX_ModSettings.HasModFolder(modFolder, toolbelt12FolderName);
 
-                        if (!hasCheck)
+                        if (!isMissing)
                         {
                             value = RX_Localization.GetHaveMod;
                         }
-                        if (hasCheck && !hasMod12)
+                        if (isMissing && !hasMod12)
                         {
                             value = RX_Localization.GetNotHaveMod;
                         }
 
-                        if (hasCheck && hasMod12)
+                        if (isMissing && hasMod12)
                         {
                             value = RX_Localization.GetModToolbeltExist;
                         }
@@ -1739,7 +1739,7 @@ namespace GarnoRio
             base.OnClose();
             folder12tMs = false;
             folder15tMs = false;
-            folderFogerMs = false;
+            folderForgeMs = false;
             folderQueueMs = false;
             folderBack60Ms = false;
             folderBack80Ms = false;

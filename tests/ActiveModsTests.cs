@@ -47,7 +47,7 @@ public class ActiveModsTests
         Assert.Equal("/blocks/block[@name='GALMEVOConfigBlock']/property[@name='ToolbeltTwelve']/@value", sets[0].Attribute("xpath").Value);
         Assert.Equal("true", sets[0].Value);
 
-        object skills = game.Window("activeMods").GetType().Assembly.GetType("GarnoRio.RX_LSkills").GetMethod("GetSKillLocalization").Invoke(null, null);
+        object skills = game.Window("activeMods").GetType().Assembly.GetType("GarnoRio.RX_LSkills").GetMethod("GetSkillLocalization").Invoke(null, null);
         Assert.Equal(skills, File.ReadAllText(Path.Combine(Installed(game, "XAlladexZSquareSkill"), "Config", "Localization.txt")));
 
         Assert.Contains("40,200,90,255", File.ReadAllText(Path.Combine(Installed(game, "XAlladexZGreenColor"), "Config", "XUi", "styles.xml")));

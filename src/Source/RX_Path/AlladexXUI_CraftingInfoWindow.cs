@@ -28,18 +28,18 @@ namespace GarnoRio.Source.RX_Path
                         {
                             if (itemClass.IsBlock())
                             {
-                                string descriptionKeyg = Block.list[___recipe.itemValueType].DescriptionKey;
-                                if (Localization.Exists(descriptionKeyg))
+                                string descriptionKey = Block.list[___recipe.itemValueType].DescriptionKey;
+                                if (Localization.Exists(descriptionKey))
                                 {
-                                    resultDescription = Localization.Get(descriptionKeyg).Replace("\n", " ").Replace("  ", " ");
+                                    resultDescription = Localization.Get(descriptionKey).Replace("\n", " ").Replace("  ", " ");
                                 }
                             }
                             else
                             {
-                                string descriptionKeyg = itemClass.GetItemDescriptionKey();
-                                if (Localization.Exists(descriptionKeyg))
+                                string descriptionKey = itemClass.GetItemDescriptionKey();
+                                if (Localization.Exists(descriptionKey))
                                 {
-                                    resultDescription = Localization.Get(descriptionKeyg).Replace("\n", " ").Replace("  ", " ");
+                                    resultDescription = Localization.Get(descriptionKey).Replace("\n", " ").Replace("  ", " ");
                                 }
                             }
                         }
@@ -65,10 +65,10 @@ namespace GarnoRio.Source.RX_Path
                         {
                             if (___recipe.craftingToolType > 0)
                             {
-                                ItemClass itemClasstool = ItemClass.list[___recipe.craftingToolType];
-                                if (itemClasstool != null)
+                                ItemClass toolClass = ItemClass.list[___recipe.craftingToolType];
+                                if (toolClass != null)
                                 {
-                                    resultDescription = string.Format("{0} \n[00DEFF]{1}[-]: {2}", resultDescription, Localization.Get("YEToolRequiredName"), itemClasstool.GetLocalizedItemName());
+                                    resultDescription = string.Format("{0} \n[00DEFF]{1}[-]: {2}", resultDescription, Localization.Get("YEToolRequiredName"), toolClass.GetLocalizedItemName());
                                 }
                             }
                         }
@@ -98,10 +98,10 @@ namespace GarnoRio.Source.RX_Path
                             ItemClass itemClassRepair = itemStack.itemValue.ItemClass;
                             if (itemClassRepair.RepairTools != null && itemClassRepair.RepairTools.Length > 0)
                             {
-                                ItemClass itemClass2 = ItemClass.GetItemClass(itemClassRepair.RepairTools[0].Value);
-                                if (itemClass2 != null)
+                                ItemClass repairToolClass = ItemClass.GetItemClass(itemClassRepair.RepairTools[0].Value);
+                                if (repairToolClass != null)
                                 {
-                                    resultDescription = string.Format("{0}\n[00DEFF]{1}[-]: {2}", resultDescription, Localization.Get("YERepairIsName"), Localization.Get(itemClass2.GetItemName()));
+                                    resultDescription = string.Format("{0}\n[00DEFF]{1}[-]: {2}", resultDescription, Localization.Get("YERepairIsName"), Localization.Get(repairToolClass.GetItemName()));
                                 }
                             }
                         }

@@ -25,18 +25,18 @@ namespace GarnoRio.Source.RX_Path
                     {
                         if (___itemClass.IsBlock())
                         {
-                            string descriptionKeyg = Block.list[___itemClass.Id].DescriptionKey;
-                            if (Localization.Exists(descriptionKeyg))
+                            string descriptionKey = Block.list[___itemClass.Id].DescriptionKey;
+                            if (Localization.Exists(descriptionKey))
                             {
-                                resultDescription = Localization.Get(descriptionKeyg).Replace("\n", " ").Replace("  ", " ");
+                                resultDescription = Localization.Get(descriptionKey).Replace("\n", " ").Replace("  ", " ");
                             }
                         }
                         else
                         {
-                            string descriptionKeyg = ___itemClass.DescriptionKey;
-                            if (Localization.Exists(descriptionKeyg))
+                            string descriptionKey = ___itemClass.DescriptionKey;
+                            if (Localization.Exists(descriptionKey))
                             {
-                                resultDescription = Localization.Get(descriptionKeyg).Replace("\n", " ").Replace("  ", " ");
+                                resultDescription = Localization.Get(descriptionKey).Replace("\n", " ").Replace("  ", " ");
                             }
                             if (___itemClass.Unlocks != "")
                             {
@@ -88,10 +88,10 @@ namespace GarnoRio.Source.RX_Path
                         ItemClass itemClassRepair = ___itemStack.itemValue.ItemClass;
                         if (itemClassRepair.RepairTools != null && itemClassRepair.RepairTools.Length > 0)
                         {
-                            ItemClass itemClass2 = ItemClass.GetItemClass(itemClassRepair.RepairTools[0].Value);
-                            if (itemClass2 != null)
+                            ItemClass repairToolClass = ItemClass.GetItemClass(itemClassRepair.RepairTools[0].Value);
+                            if (repairToolClass != null)
                             {
-                                resultDescription = string.Format("{0}\n[00DEFF]{1}[-]: {2}", resultDescription, Localization.Get("YERepairIsName"), Localization.Get(itemClass2.GetItemName()));
+                                resultDescription = string.Format("{0}\n[00DEFF]{1}[-]: {2}", resultDescription, Localization.Get("YERepairIsName"), Localization.Get(repairToolClass.GetItemName()));
                             }
                         }
                     }
