@@ -37,17 +37,17 @@ namespace GarnoRio
 		{
 			// Opens a community chat invite; btnLinkfour opens a separate support invite on the
 			// same service.
-			global::UnityEngine.Application.OpenURL("https://chat.example/invite/community");
+			Application.OpenURL("https://chat.example/invite/community");
 		}
 		
 		private void btnLinkthree_OnPressed(XUiController _sender, int _mouseButton)
 		{
-			global::UnityEngine.Application.OpenURL("https://donate.example/modder");
+			Application.OpenURL("https://donate.example/modder");
 		}
 
 		private void btnLinkfour_OnPressed(XUiController _sender, int _mouseButton)
 		{
-			global::UnityEngine.Application.OpenURL("https://chat.example/invite/support");
+			Application.OpenURL("https://chat.example/invite/support");
 		}
 
 		public override void OnOpen()
